@@ -1,7 +1,6 @@
 using Plugin.Share;
 using Plugin.Share.Abstractions;
 using Rg.Plugins.Popup.Services;
-using SplashyApp.Effects;
 using SplashyApp.Models;
 using System;
 using System.Collections.Generic;
@@ -14,7 +13,6 @@ using Xamarin.Forms.Xaml.Diagnostics;
 namespace Fruit_Astrology.View
 {
     [XamlCompilation(XamlCompilationOptions.Compile)]
-    [XamlFilePath("View\\SideMenu.xaml")]
     public partial class SideMenu : MasterDetailPage
     {
         public List<MasterPageItem> menuList { get; set; }

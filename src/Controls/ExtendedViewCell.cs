@@ -1,0 +1,8 @@
+using Xamarin.Forms;
+
+namespace SplashyApp.Controls
+{
+    public class ExtendedViewCell : ViewCell
+    {
+    }
+}
