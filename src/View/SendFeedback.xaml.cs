@@ -136,7 +136,7 @@ namespace Fruit_Astrology.View
         public ApiProperty Sendfeedback(string message, string appname, string ip)
         {
             ApiProperty api = new View.SendFeedback.ApiProperty();
-            var url = string.Format("https://feedback.example/api/" + "feedback");
+            var url = string.Format((Environment.GetEnvironmentVariable("FEEDBACK_API_URL") ?? "https://feedback.example/api/") + "feedback");
             var client = new RestClient(url);
             var request = new RestRequest();
             request.Method = Method.POST;
