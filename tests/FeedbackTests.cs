@@ -2,10 +2,13 @@ using System;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Text;
+using System.Threading;
 using System.Threading.Tasks;
 using Fruit_Astrology.View;
 using Fruit_Astrology.Views;
 using FeedbackServer;
+using Xamarin.Forms;
 using Xunit;
 
 namespace Fruit_Astrology.Tests
@@ -39,6 +42,38 @@ namespace Fruit_Astrology.Tests
                 var ip = Dns.GetHostAddresses(Dns.GetHostName()).First();
                 Assert.Contains($"feedback from FruitAstrology at {ip}: Great readings\n", screen);
                 Assert.Contains("alert: Feedback: Thanks for your Suggestion [Ok]\n--- Menu ---", screen);
+            }
+            finally
+            {
+                listener.Stop();
+            }
+        }
+
+        [Fact]
+        public void Submit_LeavesTheScreenFreeWhileTheServiceIsSlow_AndReportsAnErrorPage()
+        {
+            var listener = Server.Listen(port);
+            var screenFree = Task.Run(() =>
+            {
+                var context = listener.GetContext();
+                var free = new ManualResetEventSlim();
+                Device.BeginInvokeOnMainThread(free.Set);
+                var wasFree = free.Wait(TimeSpan.FromSeconds(5));
+                context.Response.StatusCode = 503;
+                context.Response.OutputStream.Write(Encoding.UTF8.GetBytes("<html>Service Unavailable</html>"));
+                context.Response.Close();
+                return wasFree;
+            });
+            try
+            {
+                StartOnMenu();
+                Do("tap Send FeedBack");
+                Do("type Great readings");
+
+                var screen = Do("tap Submit");
+
+                Assert.True(screenFree.Result);
+                Assert.Contains("alert: Error: Something went wrong, please try again after sometime [Ok]\n--- Menu ---", screen);
             }
             finally
             {

@@ -7,6 +7,7 @@ using RestSharp;
 using System;
 using System.Linq;
 using System.Net;
+using System.Threading.Tasks;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
@@ -25,7 +26,7 @@ namespace Fruit_Astrology.View
             main2.IsVisible = true;
         }
 
-        public ApiProperty load()
+        public async Task<ApiProperty> load()
         {
             if (!String.IsNullOrEmpty(FeedBack.Text))
             {
@@ -37,7 +38,7 @@ namespace Fruit_Astrology.View
                 string country = FeedBack.Text;
                 string appname = "FruitAstrology";
                 string ip = IpAddress;
-                api = Sendfeedback(country, appname, ip);
+                api = await Sendfeedback(country, appname, ip);
                 return api;
             }
             else
@@ -74,7 +75,7 @@ namespace Fruit_Astrology.View
                     Heading.IsVisible = false;
                     SubHeading.Text = null;
                     FeedBackGrid.IsVisible = false;
-                    api = load();
+                    api = await load();
                     if (api != null)
                     {
                         // A transport error gives Posted false with an Error. A parsed reply gives
@@ -133,7 +134,7 @@ namespace Fruit_Astrology.View
             }
         }
 
-        public ApiProperty Sendfeedback(string message, string appname, string ip)
+        public async Task<ApiProperty> Sendfeedback(string message, string appname, string ip)
         {
             ApiProperty api = new View.SendFeedback.ApiProperty();
             var url = string.Format((Environment.GetEnvironmentVariable("FEEDBACK_API_URL") ?? "https://feedback.example/api/") + "feedback");
@@ -148,9 +149,8 @@ namespace Fruit_Astrology.View
             request.AddParameter("message", message);
             request.AddParameter("appname", appname);
             request.AddParameter("ip", ip);
-            // This is a synchronous call, so the UI thread is held until the service replies or
-            // fails.
-            IRestResponse response = client.Execute(request);            
+            // The UI thread stays free until the service replies or fails.
+            IRestResponse response = await client.ExecuteAsync(request);            
             if (!string.IsNullOrEmpty(response.ErrorMessage))
             {
                 api.Posted = false;
@@ -159,9 +159,16 @@ namespace Fruit_Astrology.View
             }
             else
             {
-                // Only a successful transport (no error message) reaches this line. The body must
-                // be a JSON object with a boolean "result" field, or the cast or lookup throws.
-                Value = ((JObject)JsonConvert.DeserializeObject(response.Content))["result"].Value<bool>();
+                // Only a successful transport (no error message) reaches this line. A body that is
+                // not a JSON object with a boolean "result" field counts as not posted.
+                try
+                {
+                    Value = ((JObject)JsonConvert.DeserializeObject(response.Content))["result"].Value<bool>();
+                }
+                catch (Exception)
+                {
+                    Value = false;
+                }
             }
 
             // Value is static, so the last result is kept across popup instances. Posted reflects

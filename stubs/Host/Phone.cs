@@ -1,6 +1,7 @@
 // Stand-in for the phone: hosts the real App off a phone, writes its screen as text to standard
 // output and carries out the commands read from the input: tap X, type TEXT, back and quit.
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
@@ -21,6 +22,7 @@ namespace Host
         static readonly List<string> lines = new List<string>();
         static readonly Dictionary<string, Action> taps = new Dictionary<string, Action>();
         static Editor editor;
+        static readonly MainThread mainThread = new MainThread();
 
         public static void Run(TextReader input, string propertiesFile)
         {
@@ -31,8 +33,6 @@ namespace Host
 
         public static void Start(string propertiesFile)
         {
-            // The app's work runs inline on this thread, so each command ends with its work done.
-            SynchronizationContext.SetSynchronizationContext(null);
             if (propertiesPath == null)
             {
                 Device.PlatformServices = new Platform();
@@ -45,39 +45,45 @@ namespace Host
                 });
             }
             propertiesPath = propertiesFile;
-            // A new start shows no popup of an earlier one.
-            PopupNavigation.Instance.PopAllAsync(false);
-            new App().SendStart();
+            mainThread.Run(() =>
+            {
+                // A new start shows no popup of an earlier one.
+                PopupNavigation.Instance.PopAllAsync(false);
+                new App().SendStart();
+            });
             WriteScreen();
         }
 
         public static void Execute(string command)
         {
             Console.WriteLine($"> {command}");
-            if (command.StartsWith("tap "))
+            mainThread.Run(() =>
             {
-                var name = command.Substring(4);
-                if (taps.TryGetValue(name, out var tap))
-                    tap();
+                if (command.StartsWith("tap "))
+                {
+                    var name = command.Substring(4);
+                    if (taps.TryGetValue(name, out var tap))
+                        tap();
+                    else
+                        Console.WriteLine($"\"{name}\" is not on the screen.");
+                }
+                else if (command.StartsWith("type "))
+                {
+                    if (editor != null)
+                        editor.Text = command.Substring(5);
+                    else
+                        Console.WriteLine("No text box is on the screen.");
+                }
+                else if (command == "back")
+                {
+                    if (PopupNavigation.Instance.PopupStack.Count > 0)
+                        PopupNavigation.Instance.PopAsync();
+                    else
+                        Application.Current.MainPage.SendBackButtonPressed();
+                }
                 else
-                    Console.WriteLine($"\"{name}\" is not on the screen.");
-            }
-            else if (command.StartsWith("type "))
-            {
-                if (editor != null)
-                    editor.Text = command.Substring(5);
-                else
-                    Console.WriteLine("No text box is on the screen.");
-            }
-            else if (command == "back")
-            {
-                if (PopupNavigation.Instance.PopupStack.Count > 0)
-                    PopupNavigation.Instance.PopAsync();
-                else
-                    Application.Current.MainPage.SendBackButtonPressed();
-            }
-            else
-                Console.WriteLine("Commands: tap X, type TEXT, back, quit.");
+                    Console.WriteLine("Commands: tap X, type TEXT, back, quit.");
+            });
             WriteScreen();
         }
 
@@ -156,8 +162,8 @@ namespace Host
 
         class Platform : IPlatformServices
         {
-            public bool IsInvokeRequired => false;
-            public void BeginInvokeOnMainThread(Action action) => action();
+            public bool IsInvokeRequired => SynchronizationContext.Current != mainThread;
+            public void BeginInvokeOnMainThread(Action action) => mainThread.Post(_ => action(), null);
             public Ticker CreateTicker() => new InstantTicker();
             public Assembly[] GetAssemblies() => AppDomain.CurrentDomain.GetAssemblies();
             // The text screen has no font sizes or colours of its own.
@@ -174,6 +180,38 @@ namespace Host
             public void StartTimer(TimeSpan interval, Func<bool> callback) => throw new NotSupportedException();
             public void QuitApplication() => throw new NotSupportedException();
             public SizeRequest GetNativeSize(VisualElement view, double widthConstraint, double heightConstraint) => throw new NotSupportedException();
+        }
+
+        // The phone's main thread: the app's work and what is posted back to it run here one at a
+        // time, and each command ends when the work it started is done.
+        class MainThread : SynchronizationContext
+        {
+            readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
+            int operations;
+
+            public override void Post(SendOrPostCallback callback, object state) => work.Add(() => callback(state));
+            public override void OperationStarted() => Interlocked.Increment(ref operations);
+            public override void OperationCompleted()
+            {
+                if (Interlocked.Decrement(ref operations) == 0)
+                    work.Add(() => { });
+            }
+
+            public void Run(Action action)
+            {
+                var previous = Current;
+                SetSynchronizationContext(this);
+                try
+                {
+                    action();
+                    while (Volatile.Read(ref operations) > 0 || work.Count > 0)
+                        work.Take()();
+                }
+                finally
+                {
+                    SetSynchronizationContext(previous);
+                }
+            }
         }
 
         // Animations end at once.
