@@ -30,16 +30,12 @@ namespace Fruit_Astrology.View
         {
             if (!String.IsNullOrEmpty(FeedBack.Text))
             {
-                ApiProperty api = new View.SendFeedback.ApiProperty();
                 // Background taps are disabled here so the popup cannot be dismissed while the
                 // request is in flight.
                 feedback.CloseWhenBackgroundIsClicked = false;
-                // The feedback text is what gets sent as the "message" parameter.
-                string country = FeedBack.Text;
+                string message = FeedBack.Text;
                 string appname = "FruitAstrology";
-                string ip = IpAddress;
-                api = await Sendfeedback(country, appname, ip);
-                return api;
+                return await Sendfeedback(message, appname, IpAddress);
             }
             else
             {
@@ -67,7 +63,6 @@ namespace Fruit_Astrology.View
             {
                 if (!String.IsNullOrEmpty(FeedBack.Text))
                 {
-                    ApiProperty api = new View.SendFeedback.ApiProperty();
                     GetLocalIpAddress();
                     // The form is hidden before the call, so after any outcome the popup shows no
                     // input until it is closed.
@@ -75,7 +70,7 @@ namespace Fruit_Astrology.View
                     Heading.IsVisible = false;
                     SubHeading.Text = null;
                     FeedBackGrid.IsVisible = false;
-                    api = await load();
+                    ApiProperty api = await load();
                     if (api != null)
                     {
                         // A transport error gives Posted false with an Error. A parsed reply gives
