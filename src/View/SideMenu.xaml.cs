@@ -7,8 +7,6 @@ using System.Collections.Generic;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using Xamarin.Forms.Internals;
-using Xamarin.Forms.Xaml.Diagnostics;
 
 namespace Fruit_Astrology.View
 {
@@ -20,22 +18,14 @@ namespace Fruit_Astrology.View
         {
             InitializeComponent();
             menuList = new List<MasterPageItem>();
-            MasterPageItem a = new MasterPageItem() { id = 1, Title = "Home", Icon = "Home.png" };
-            MasterPageItem c = new MasterPageItem() { id = 2, Title= "Rate Us", Icon= "feedback.png" };
-            MasterPageItem d = new MasterPageItem() { id = 3, Title = "Send FeedBack", Icon = "feedbackfruit.png" };
-            MasterPageItem e = new MasterPageItem() { id = 4, Title = "Other Apps", Icon = "other.png" };
-            MasterPageItem f = new MasterPageItem() { id = 5, Title = "Facebook Page", Icon = "fb2.png" };
-            MasterPageItem h = new MasterPageItem() { id = 6, Title = "Share Application", Icon = "share.png" };
-            MasterPageItem i = new MasterPageItem() { id = 7, Title = "Obralin Websites", Icon = "Obralin2.png" };
-            MasterPageItem j = new MasterPageItem() { id = 8, Title = "YouTube Channel", Icon = "youtube2.png" };
-            menuList.Add(a);
-            menuList.Add(c);
-            menuList.Add(d);
-            menuList.Add(e);
-            menuList.Add(f);
-            menuList.Add(h);
-            menuList.Add(i);
-            menuList.Add(j);
+            menuList.Add(new MasterPageItem() { id = 1, Title = "Home", Icon = "Home.png" });
+            menuList.Add(new MasterPageItem() { id = 2, Title= "Rate Us", Icon= "feedback.png" });
+            menuList.Add(new MasterPageItem() { id = 3, Title = "Send FeedBack", Icon = "feedbackfruit.png" });
+            menuList.Add(new MasterPageItem() { id = 4, Title = "Other Apps", Icon = "other.png" });
+            menuList.Add(new MasterPageItem() { id = 5, Title = "Facebook Page", Icon = "fb2.png" });
+            menuList.Add(new MasterPageItem() { id = 6, Title = "Share Application", Icon = "share.png" });
+            menuList.Add(new MasterPageItem() { id = 7, Title = "Obralin Websites", Icon = "Obralin2.png" });
+            menuList.Add(new MasterPageItem() { id = 8, Title = "YouTube Channel", Icon = "youtube2.png" });
             
             // Rows appear in the order added, not sorted by id.
             navigationDrawerList.ItemsSource = menuList;
