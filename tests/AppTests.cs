@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Fruit_Astrology.Tests
 {
-    public class JobTests : PhoneTest
+    public class AppTests : PhoneTest
     {
         static readonly string[] Fruits =
             { "Custard", "Coconut", "Orange", "Apple", "Banana", "Mango", "Cherry", "Grapes", "Peach", "Pear", "PineApple", "Papaya" };
